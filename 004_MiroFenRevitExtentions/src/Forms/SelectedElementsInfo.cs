@@ -1,0 +1,55 @@
+using Autodesk.Revit.DB;
+
+namespace MiroFen.Revit.Extentions.Forms
+{
+    /// <summary>
+    /// Mutable record of one picked element; every property can be reassigned after construction,
+    /// so a consumer may see values changed by another holder of the same instance.
+    /// </summary>
+    public class SelectedElementsInfo
+    {
+        private ElementId _id;
+        private XYZ _insertionPoint;
+        private Element _host;
+        private XYZ _facingOrientation;
+        private XYZ _handOrientation;
+        private double _rotation;
+
+        public XYZ HandOrientation { get => _handOrientation; set => _handOrientation = value; }
+        public XYZ FacingOrientation { get => _facingOrientation; set => _facingOrientation = value; }
+        public double Rotation { get => _rotation; set => _rotation = value; }
+        public Element Host { get => _host; set => _host = value; }
+
+        /// <summary>
+        /// Leaves facing and hand orientation null and rotation zero; callers must not treat zero
+        /// as a measured rotation.
+        /// </summary>
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host)
+        {
+            _id = id;
+            _insertionPoint = insertionPoint;
+            _host = host;
+        }
+
+        /// <summary>
+        /// Rotation is stored as given, with no unit conversion or normalisation.
+        /// </summary>
+        public SelectedElementsInfo(
+            ElementId id, 
+            XYZ insertionPoint, 
+            Element host,
+            XYZ facing,
+            double rotation,
+            XYZ handOrientation)
+        {
+            _id = id;
+            _insertionPoint = insertionPoint;
+            _host = host;
+            _facingOrientation = facing;
+            _rotation = rotation;
+            _handOrientation = handOrientation;
+        }
+        public XYZ InsertionPoint{ get => _insertionPoint; set=>_insertionPoint=value; }
+        public ElementId Id { get => _id; set => _id = value; }
+    }
+}

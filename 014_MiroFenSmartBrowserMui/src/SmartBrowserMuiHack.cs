@@ -1,0 +1,9 @@
+namespace MiroFen.SmartBrowser.Mui
+{
+    /// <summary>
+    /// Declares no members, so it carries no behaviour of its own.
+    /// </summary>
+    public class SmartBrowserMuiHack
+    {
+    }
+}
