@@ -1,0 +1,75 @@
+// Stand-in for the host's UI API (Revit): the application and document the add-in is given, the
+// selection, and a task dialog that writes to the console. Not the host.
+using System;
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
+
+namespace Autodesk.Revit.ApplicationServices
+{
+    public class ControlledApplication
+    {
+        private IDictionary<string, string> _libraryPaths = new Dictionary<string, string>();
+
+        public IDictionary<string, string> GetLibraryPaths() => new Dictionary<string, string>(_libraryPaths);
+
+        public void SetLibraryPaths(IDictionary<string, string> paths) =>
+            _libraryPaths = new Dictionary<string, string>(paths);
+    }
+}
+
+namespace Autodesk.Revit.UI
+{
+    using Autodesk.Revit.ApplicationServices;
+
+    public class UIControlledApplication
+    {
+        public ControlledApplication ControlledApplication { get; } = new ControlledApplication();
+    }
+
+    public class UIApplication
+    {
+        public UIApplication(UIDocument activeUIDocument) { ActiveUIDocument = activeUIDocument; }
+
+        public UIDocument ActiveUIDocument { get; }
+    }
+
+    public class UIDocument
+    {
+        public UIDocument(Document document)
+        {
+            Document = document;
+            Selection = new Selection.Selection();
+        }
+
+        public Document Document { get; }
+        public Selection.Selection Selection { get; }
+    }
+
+    public enum TaskDialogResult
+    {
+        None,
+        Close
+    }
+
+    public static class TaskDialog
+    {
+        public static TaskDialogResult Show(string title, string mainInstruction)
+        {
+            Console.WriteLine(title + ": " + mainInstruction);
+            return TaskDialogResult.Close;
+        }
+    }
+}
+
+namespace Autodesk.Revit.UI.Selection
+{
+    public class Selection
+    {
+        private List<ElementId> _ids = new List<ElementId>();
+
+        public ICollection<ElementId> GetElementIds() => new List<ElementId>(_ids);
+
+        public void SetElementIds(ICollection<ElementId> ids) => _ids = new List<ElementId>(ids);
+    }
+}
