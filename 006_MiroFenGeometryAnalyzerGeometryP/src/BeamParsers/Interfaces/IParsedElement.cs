@@ -1,0 +1,9 @@
+namespace MiroFen.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    /// <summary>
+    /// An element whose geometry has been parsed.
+    /// </summary>
+    public interface IParsedElement
+    {
+    }
+}

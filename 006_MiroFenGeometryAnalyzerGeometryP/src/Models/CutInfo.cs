@@ -1,0 +1,9 @@
+namespace MiroFen.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// One cut found on an element.
+    /// </summary>
+    public class CutInfo
+    {
+    }
+}

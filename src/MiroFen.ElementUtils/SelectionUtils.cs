@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+namespace MiroFen.ElementUtils
+{
+    public static class SelectionUtils
+    {
+        /// <summary>
+        /// The selected elements, in selection order.
+        /// </summary>
+        public static List<Element> GetSelectionElements(UIDocument uiDoc)
+        {
+            return uiDoc.Selection.GetElementIds().Select(uiDoc.Document.GetElement).Where(e => e != null).ToList();
+        }
+    }
+}
