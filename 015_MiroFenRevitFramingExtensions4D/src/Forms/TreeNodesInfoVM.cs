@@ -46,7 +46,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
             set { _wallFraming = value; }
         }
 
-        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming",""), "pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+        TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming",""), "pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "OpeningFrame");
 
         public TreeNodeInfoVM WindowFraming
         {
@@ -199,7 +199,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
                 }
             }
             // The steel branch runs after the host preset is copied in. It therefore overrides the
-            // icon, TAG and preview of the first nogging node that came from that preset.
+            // icons, TAGs and previews of the nogging nodes that came from that preset.
             if (mt == StructuralMaterialType.Steel)
             {
                 _nogging.ResourceImage = "pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
@@ -207,11 +207,8 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
                 _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = "pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            // This sits outside the steel branch, so the second nogging node's preview is always
-            // the bare "Bridging" key. That also discards any "Floor" or "Roof" prefix added by
-            // GetFloorInfo or GetRoofInfo.
-            _nogging2.PreviewResourceImage = "Bridging";
             // For floor and roof hosts the nogging icons are rebuilt from the enum name as the
             // folder. For example, RoofFrame gives "...\\Tree\\RoofFrame\\Noging.png". This
             // replaces the steel Bridging icon, so steel floors and roofs keep only the steel TAG
@@ -240,9 +237,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
             LConnection.DisplayName = FramingLocalizationUtils.GetString("globalCaptionLConnection","");
             TConnection.DisplayName = FramingLocalizationUtils.GetString("globalCaptionTConnection","");
             VConnection.DisplayName = FramingLocalizationUtils.GetString("globalCaptionVConnectionTree","");
-            // The free-end caption is read from a different key here than in its field
-            // initialiser, so the constructor's key is the one shown.
-            FConnection.DisplayName = FramingLocalizationUtils.GetString("globalCaptionFConnection","");
+            FConnection.DisplayName = FramingLocalizationUtils.GetString("globalCaptionFreeEndConnection","");
         }
 
  

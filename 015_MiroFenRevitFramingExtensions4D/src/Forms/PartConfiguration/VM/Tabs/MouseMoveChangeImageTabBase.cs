@@ -39,6 +39,12 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 
         }
 
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+            WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab,
+            WeakFunc<bool> canRemoveTab) : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
         /// <summary>
         /// Shows the plain "&lt;stem&gt;_2D.png" and "&lt;stem&gt;_3D.png" pair. It must run after
         /// BaseImagePath and BaseImageName are set, or the paths are built from empty strings.

@@ -3,6 +3,7 @@ using MiroFen.CommonControls.UI.TreeConfiguration.Classes;
 using MiroFen.Wpf.Extensions.EventsHandlers.WeakAction;
 using System.Runtime.InteropServices;
 using MiroFen.Revit.FramingExtensions4D.Classes.Utils;
+using MiroFen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace MiroFen.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
 {

@@ -1,0 +1,10 @@
+namespace MiroFen.Revit.FramingExtensions4D
+{
+    public static class GLOBAL_SETTINGS
+    {
+        /// <summary>
+        /// Shows every node of the configuration trees, whatever the tool hides.
+        /// </summary>
+        public static bool OPEN_ALL_TREE { get; set; }
+    }
+}
