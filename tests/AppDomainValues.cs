@@ -6,7 +6,7 @@ using Xunit;
 // The tests share the add-in's process-wide state (AppDomain values, global host state).
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     /// <summary>
     /// Sets shared AppDomain values for one test, with the product folder pointed at a new folder

@@ -5,7 +5,7 @@ using MiroFen.Utilities.AppDomainUtils;
 using Xunit;
 using static MiroFen.Utilities.AppDomainUtils.ApplicationData;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class ApplicationDataTests
     {

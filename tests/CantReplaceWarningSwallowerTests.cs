@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 using MiroFen.Revit.Extentions.Forms;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class CantReplaceWarningSwallowerTests
     {

@@ -3,7 +3,7 @@ using MiroFen.ProgressBar;
 using MiroFen.Utilities.AppDomainUtils;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class ConfigAppDomainTests
     {

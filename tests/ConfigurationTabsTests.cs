@@ -10,7 +10,7 @@ using MiroFen.Utilities.AppDomainUtils;
 using MiroFen.Wpf.Extensions.EventsHandlers.WeakAction;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class ConfigurationTabsTests
     {

@@ -3,7 +3,7 @@ using Autodesk.Revit.DB.Structure;
 using MiroFen.Revit.FramingExtensions4D;
 using MiroFen.Revit.FramingExtensions4D.Classes.DataClasses;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     /// <summary>
     /// Sets the framing tool's global state for one test and puts the defaults back afterwards.

@@ -5,7 +5,7 @@ using MiroFen.SmartBrowser.Mui;
 using MiroFen.WorkshopDrawings.Image;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class RebarAndMuiTests
     {

@@ -7,7 +7,7 @@ using MiroFen.Revit.SmartSheets.Classes;
 using MiroFen.Utilities.ColorUtilities;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class SmallPartsTests
     {

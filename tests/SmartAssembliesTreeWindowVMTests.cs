@@ -6,7 +6,7 @@ using MiroFen.Revit.FramingExtensions4D.Forms.FramingDimensioning.BusinessLogic.
 using MiroFen.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class SmartAssembliesTreeWindowVMTests
     {

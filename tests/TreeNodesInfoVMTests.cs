@@ -10,7 +10,7 @@ using MiroFen.Revit.FramingExtensions4D.Forms.RP;
 using MiroFen.Wpf.Extensions.ObservableCollections;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class TreeNodesInfoVMTests
     {

@@ -8,7 +8,7 @@ using MiroFen.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using MiroFen.WorkshopDrawings.Assembly.Log;
 using Xunit;
 
-namespace MiroFen.Revit.CLT.Tests
+namespace MiroFen.Tests
 {
     public class WorkshopTests
     {

@@ -1,5 +1,6 @@
 // Stand-in for the host's UI API (Revit): the application and document the add-in is given, the
-// selection, and a task dialog that writes to the console. Not the host.
+// selection, external events that run at once, and a task dialog that writes to the console.
+// Not the host.
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
@@ -27,11 +28,40 @@ namespace Autodesk.Revit.UI
         public ControlledApplication ControlledApplication { get; } = new ControlledApplication();
     }
 
+    /// <summary>
+    /// The running host application; external events run in the one created last.
+    /// </summary>
     public class UIApplication
     {
-        public UIApplication(UIDocument activeUIDocument) { ActiveUIDocument = activeUIDocument; }
+        public UIApplication(UIDocument activeUIDocument)
+        {
+            ActiveUIDocument = activeUIDocument;
+            Current = this;
+        }
+
+        internal static UIApplication Current { get; private set; }
 
         public UIDocument ActiveUIDocument { get; }
+    }
+
+    public interface IExternalEventHandler
+    {
+        void Execute(UIApplication app);
+        string GetName();
+    }
+
+    /// <summary>
+    /// Runs its handler at once when raised (the host would run it when it is idle).
+    /// </summary>
+    public class ExternalEvent
+    {
+        private readonly IExternalEventHandler _handler;
+
+        private ExternalEvent(IExternalEventHandler handler) { _handler = handler; }
+
+        public static ExternalEvent Create(IExternalEventHandler handler) => new ExternalEvent(handler);
+
+        public void Raise() => _handler.Execute(UIApplication.Current);
     }
 
     public class UIDocument
@@ -64,6 +94,11 @@ namespace Autodesk.Revit.UI
 
 namespace Autodesk.Revit.UI.Selection
 {
+    public interface ISelectionFilter
+    {
+        bool AllowElement(Element elem);
+    }
+
     public class Selection
     {
         private List<ElementId> _ids = new List<ElementId>();
