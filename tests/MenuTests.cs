@@ -163,14 +163,13 @@ namespace MiroFen.Tests
             using var edit = new EditElementsVM(injector);
             using var select = new SelectElementsVM(injector);
 
-            Assert.Equal(new[] { "Move Post", "Delete Selected", "Restore Moved Posts", "Restore Deleted Members" },
-                ((IMovableMenuViewMainVM)members).CreateTaskActions().Select(e => e.Caption));
-            Assert.Equal($"WallPlus.Commands.Studs.cDeleteElements: selected [{Host.Ids(host.Wall1, host.Roof, host.Stud)}], settings WallPlus",
-                host.Click(members, "Delete Selected").Single());
+            Assert.Equal(new[] { "Move Post", "Restore Moved Posts" }, members.CreateTaskActions().Select(e => e.Caption));
+            Assert.Equal($"WallPlus.Commands.Studs.cRestoreMovedStuds: selected [{Host.Ids(host.Stud, host.Roof)}], settings WallPlus",
+                host.Click(members, "Restore Moved Posts").Single());
             Assert.Equal($"WallPlus.Commands.cModifyBraceOrAdditionalMember: selected [{Host.Ids(host.Stud, host.Roof)}], settings WallPlus",
                 host.Click(elements, "Modify Additional Element").Single());
-            Assert.Equal(2, ((IMovableMenuViewMainVM)edit).CreateTaskActions().Count());
-            Assert.Empty(((IMovableMenuViewMainVM)select).CreateTaskActions());
+            Assert.Equal(2, edit.CreateTaskActions().Count());
+            Assert.Empty(select.CreateTaskActions());
         }
 
         [Fact]

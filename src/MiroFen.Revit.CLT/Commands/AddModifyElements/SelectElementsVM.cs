@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using MiroFen.Revit.CLT.Core;
 using MiroFen.Revit.FramingDimensioning.Common.Executors;
-using MiroFen.Revit.FramingDimensioning.Plugin.Providers;
 
 namespace MiroFen.Revit.CLT.Commands.AddModifyElements
 {
@@ -11,25 +9,13 @@ namespace MiroFen.Revit.CLT.Commands.AddModifyElements
     /// The floating menu of the inserted elements' selection tools. The smart details engine brings
     /// those tools; this code has none of them, so the menu has no entries.
     /// </summary>
-    public class SelectElementsVM : IMovableMenuViewMainVM, IDisposable
+    public class SelectElementsVM : FloatingMenuViewModel<SelectElementsVM>
     {
-        /// <summary>
-        /// Shared by every instance: true until one is built and again once one is disposed.
-        /// </summary>
-        private static bool _disposed = true;
-
         public SelectElementsVM(FramingSettingsPathsInjector framingSettingsPathsInjectorCLT)
+            : base(framingSettingsPathsInjectorCLT, "SelectElements")
         {
-            Title = Localization.GetString("SelectElements");
-            _disposed = false;
         }
 
-        public static bool Disposed => _disposed;
-
-        public string Title { get; }
-
-        public void Dispose() => _disposed = true;
-
-        IEnumerable<TaskAction> IMovableMenuViewMainVM.CreateTaskActions() => Enumerable.Empty<TaskAction>();
+        public override IEnumerable<TaskAction> CreateTaskActions() => Enumerable.Empty<TaskAction>();
     }
 }
