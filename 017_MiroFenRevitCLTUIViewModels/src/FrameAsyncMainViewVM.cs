@@ -32,7 +32,7 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
 
         /// <summary>
         /// The flag is static, so it is shared by every instance of this view model. It starts as
-        /// true, so Disposed reads true until the first constructor runs.
+        /// true, so Disposed reads true until the first menu instance is built.
         /// </summary>
         private static bool _disposed = true;
         /// <summary>
@@ -59,8 +59,9 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             _framingSettingsPathsInjectorCLT = framingSettingsPathsIncestorCLT;
             Title = Localization.GetString("CreateFrameMainView");
             // Clearing the shared flag here marks a live instance as existing for anyone reading
-            // Disposed, until Dispose is called.
-            _disposed = false;
+            // Disposed, until Dispose is called. An instance made only to run a handler, with no
+            // view of its own, is no open menu and leaves the flag as it is.
+            if (createInsideNewCollapsableView) { _disposed = false; }
 
             // When this is false the sub-view is never created. The task actions that open
             // floating views (AddModifyElements, EditElements, AddModifyMembers, EditMembers) then

@@ -1,6 +1,6 @@
 // Stand-in for the host's UI API (Revit): the application and document the add-in is given, the
-// selection, external events that run at once, and a task dialog that writes to the console.
-// Not the host.
+// add-in's start and commands, ribbon calls that remember the buttons, the selection, external
+// events that run at once, and a task dialog that writes to the console. Not the host.
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
@@ -23,9 +23,101 @@ namespace Autodesk.Revit.UI
 {
     using Autodesk.Revit.ApplicationServices;
 
+    public enum Result
+    {
+        Succeeded,
+        Failed,
+        Cancelled
+    }
+
+    public interface IExternalApplication
+    {
+        Result OnStartup(UIControlledApplication application);
+        Result OnShutdown(UIControlledApplication application);
+    }
+
+    public interface IExternalCommand
+    {
+        Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
+    }
+
+    public class ExternalCommandData
+    {
+        public ExternalCommandData(UIApplication application) { Application = application; }
+
+        public UIApplication Application { get; }
+    }
+
+    /// <summary>
+    /// The application an add-in starts in; it remembers the ribbon panels the add-in makes.
+    /// </summary>
     public class UIControlledApplication
     {
+        private readonly List<RibbonPanel> _panels = new List<RibbonPanel>();
+
         public ControlledApplication ControlledApplication { get; } = new ControlledApplication();
+
+        public RibbonPanel CreateRibbonPanel(string panelName)
+        {
+            var panel = new RibbonPanel(panelName);
+            _panels.Add(panel);
+            return panel;
+        }
+
+        public List<RibbonPanel> GetRibbonPanels() => new List<RibbonPanel>(_panels);
+    }
+
+    public class RibbonPanel
+    {
+        private readonly List<PushButton> _items = new List<PushButton>();
+
+        internal RibbonPanel(string name) { Name = name; }
+
+        public string Name { get; }
+
+        public PushButton AddItem(PushButtonData data)
+        {
+            var button = new PushButton(data);
+            _items.Add(button);
+            return button;
+        }
+
+        public IList<PushButton> GetItems() => new List<PushButton>(_items);
+    }
+
+    public class PushButtonData
+    {
+        public PushButtonData(string name, string text, string assemblyName, string className)
+        {
+            Name = name;
+            Text = text;
+            AssemblyName = assemblyName;
+            ClassName = className;
+        }
+
+        public string Name { get; }
+        public string Text { get; }
+        public string AssemblyName { get; }
+        public string ClassName { get; }
+    }
+
+    /// <summary>
+    /// A ribbon button; a click runs the IExternalCommand named by ClassName.
+    /// </summary>
+    public class PushButton
+    {
+        internal PushButton(PushButtonData data)
+        {
+            Name = data.Name;
+            ItemText = data.Text;
+            AssemblyName = data.AssemblyName;
+            ClassName = data.ClassName;
+        }
+
+        public string Name { get; }
+        public string ItemText { get; }
+        public string AssemblyName { get; }
+        public string ClassName { get; }
     }
 
     /// <summary>
