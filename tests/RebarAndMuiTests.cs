@@ -28,6 +28,7 @@ namespace MiroFen.Tests
             Assert.Equal("Rebar Image Options", SmartBrowserMui.GetString("cRebarImagesOptions"));
             Assert.Equal("fallback", SmartBrowserMui.GetString("noSuchCode", "fallback"));
             Assert.Equal("noSuchCode", SmartBrowserMui.GetString("noSuchCode"));
+            Assert.Equal("The view name \"A-1\" could not be set.", SmartBrowserMui.GetString("warnSettingAssemblyViewNameFailed", new object[] { "A-1" }));
         }
 
         [Fact]
