@@ -43,7 +43,7 @@ namespace MiroFen.Tests
 
             Assert.Equal(title, menu.Title);
             Assert.Equal((count, first, last), (entries.Count, entries.First().Caption, entries.Last().Caption));
-            Assert.All(entries, e => Assert.False(string.IsNullOrEmpty(e.Tooltip.Text)));
+            Assert.All(entries, e => Assert.EndsWith(".", e.Tooltip.Text));
             (menu as System.IDisposable).Dispose();
         }
 
