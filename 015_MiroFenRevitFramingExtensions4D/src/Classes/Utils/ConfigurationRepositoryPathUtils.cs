@@ -1,5 +1,4 @@
 using MiroFen.Utilities.AppDomainUtils;
-using MiroFen.Utilities.FileUtils;
 
 namespace MiroFen.Revit.FramingExtensions4D.Classes.Utils
 {
@@ -10,9 +9,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Classes.Utils
         /// </summary>
         public static string GetPathToCommonToolFolder()
         {
-            var folder = ApplicationData.GetApplicationDataAndToolFolder();
-            InputOutputUtilities.CreateDirectory(folder);
-            return folder;
+            return ApplicationData.GetFolderInApplicationDataAndToolFolder(string.Empty);
         }
     }
 }
