@@ -12,14 +12,14 @@ namespace MiroFen.Tests
         [Fact]
         public void RebarImageOptionsAreDefaultsUntilPersisted()
         {
-            using var values = new AppDomainValues("ApplicationData_SubProductH27", "Tool");
+            using var values = new AppDomainValues("ApplicationData_SubProductH27", "CLT");
             var provider = new RebarImageOptionsProvider();
             Assert.Equal(new ImageGeneratorOptions().Width, provider.Get().Width);
 
             provider.Persist(new ImageGeneratorOptions { Width = 42 });
 
             Assert.Equal(42, new RebarImageOptionsProvider().Get().Width);
-            Assert.True(File.Exists(Path.Combine(values.ProductFolder, "Tool", "WorkshopAndDimensioning", "RebarImageConfiguration.xml")));
+            Assert.True(File.Exists(Path.Combine(values.ProductFolder, "CLT", "WorkshopAndDimensioning", "Assemblies", "RebarImageConfiguration.xml")));
         }
 
         [Fact]

@@ -13,6 +13,7 @@ namespace MiroFen.Utilities.SerializationUtils
         public static void SerializeXml(object serializationObject, string fileName)
         {
             var serializer = new XmlSerializer(serializationObject.GetType());
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName)));
             using (var writer = new StreamWriter(fileName))
             {
                 serializer.Serialize(writer, serializationObject);
