@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using Autodesk.Revit.Attributes;
 using Autodesk.Revit.UI;
 using MiroFen.Revit.CLT;
 using MiroFen.Revit.CLT.Core;
@@ -29,7 +31,9 @@ namespace MiroFen.Tests
             Assert.Equal(buttons, string.Join(", ", panel.GetItems().Select(b => b.ItemText)));
             foreach (var button in panel.GetItems())
             {
-                var command = (MenuCommand)Activator.CreateInstance(typeof(App).Assembly.GetType(button.ClassName));
+                var type = typeof(App).Assembly.GetType(button.ClassName);
+                Assert.Equal(TransactionMode.Manual, type.GetCustomAttribute<TransactionAttribute>()?.Mode);
+                var command = (MenuCommand)Activator.CreateInstance(type);
                 var menu = command.CreateMenu(host.UiApp);
                 Assert.Equal(button.ItemText, menu.Title);
                 ((IDisposable)menu).Dispose();
