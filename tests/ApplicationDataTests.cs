@@ -34,6 +34,11 @@ namespace MiroFen.Tests
             File.WriteAllText(path, "x");
             Assert.Equal(path, GetFileName("sub\\a.xml", FileExistsAction.Delete));
             Assert.False(File.Exists(path));
+
+            var inFolder = AppDomainValues.Native(GetFileNameInFolder("new\\b.xml", values.ProductFolder, FileExistsAction.AddIndex));
+            Assert.Equal(Path.Combine(values.ProductFolder, "new", "b.xml"), inFolder);
+            File.WriteAllText(inFolder, "x");
+            Assert.Equal(Path.Combine(values.ProductFolder, "new", "b1.xml"), AppDomainValues.Native(GetFileNameInFolder("new\\b.xml", values.ProductFolder, FileExistsAction.AddIndex)));
         }
 
         [Fact]

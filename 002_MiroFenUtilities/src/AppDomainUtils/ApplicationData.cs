@@ -251,7 +251,7 @@ namespace MiroFen.Utilities.AppDomainUtils
         {
             string compPath = Folder;
 
-            if (!Directory.Exists(compPath))
+            if (!Directory.Exists(Path.Combine(compPath, Path.GetDirectoryName(FileName) ?? string.Empty)))
             {
                 string[] sFolders = (Path.GetDirectoryName(FileName) ?? string.Empty).Split('\\');
 
@@ -289,7 +289,7 @@ namespace MiroFen.Utilities.AppDomainUtils
                                 while (File.Exists(fileName))
                                 {
                                     string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                    fileName = Path.Combine(Folder, indexedFileName);
+                                    fileName = Path.Combine(Folder, Path.GetDirectoryName(FileName) ?? string.Empty, indexedFileName);
                                     Index++;
                                 }
                             }
@@ -302,7 +302,7 @@ namespace MiroFen.Utilities.AppDomainUtils
                             while (File.Exists(fileName))
                             {
                                 string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                fileName = Path.Combine(Folder, indexedFileName);
+                                fileName = Path.Combine(Folder, Path.GetDirectoryName(FileName) ?? string.Empty, indexedFileName);
                                 Index++;
                             }
                             break;
@@ -394,7 +394,7 @@ namespace MiroFen.Utilities.AppDomainUtils
                                 while (File.Exists(fileName))
                                 {
                                     string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                    fileName = Path.Combine(compPath, indexedFileName);
+                                    fileName = Path.Combine(compPath, Path.GetDirectoryName(FileName) ?? string.Empty, indexedFileName);
                                     Index++;
                                 }
                             }
@@ -407,7 +407,7 @@ namespace MiroFen.Utilities.AppDomainUtils
                             while (File.Exists(fileName))
                             {
                                 string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                fileName = Path.Combine(compPath, indexedFileName);
+                                fileName = Path.Combine(compPath, Path.GetDirectoryName(FileName) ?? string.Empty, indexedFileName);
                                 Index++;
                             }
                             break;
@@ -462,7 +462,7 @@ namespace MiroFen.Utilities.AppDomainUtils
 
         /// <summary>
         /// Returns null when no settings file exists yet. Deserialization errors still propagate
-        /// here, unlike in the overload taking catchExceptions.
+        /// here, unlike in the overload taking catchExceptions set to true.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName)
         {
@@ -525,7 +525,7 @@ namespace MiroFen.Utilities.AppDomainUtils
                                 while (File.Exists(fileName))
                                 {
                                     string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                    fileName = Path.Combine(folder, indexedFileName);
+                                    fileName = Path.Combine(folder, Path.GetDirectoryName(FileName) ?? string.Empty, indexedFileName);
                                     Index++;
                                 }
                             }
@@ -538,7 +538,7 @@ namespace MiroFen.Utilities.AppDomainUtils
                             while (File.Exists(fileName))
                             {
                                 string indexedFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                fileName = Path.Combine(folder, indexedFileName);
+                                fileName = Path.Combine(folder, Path.GetDirectoryName(FileName) ?? string.Empty, indexedFileName);
                                 Index++;
                             }
                             break;
@@ -652,7 +652,7 @@ namespace MiroFen.Utilities.AppDomainUtils
 
                 return null;
             }
-            catch(Exception)
+            catch(Exception) when (catchExceptions)
             {
                 return null;
             }
