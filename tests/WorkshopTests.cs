@@ -29,10 +29,11 @@ namespace MiroFen.Tests
             Assert.Equal("A-Detail 2", view.Name);
             Assert.Empty(AssemblyErrorLoger.Entries);
 
-            // The host refuses the taken name; without a retry that refusal counts as done.
-            Assert.True(config.SetViewName(view, "Detail 1", "A-"));
+            // The host refuses the taken name; without a retry that refusal is logged and reported.
+            Assert.False(config.SetViewName(view, "Detail 1", "A-"));
             Assert.Equal("A-Detail 2", view.Name);
-            Assert.Empty(AssemblyErrorLoger.Entries);
+            Assert.Single(AssemblyErrorLoger.Entries);
+            AssemblyErrorLoger.Entries.Clear();
 
             Assert.False(config.SetViewName(view, "Detail 1", "A-", true));
             Assert.Equal("A-Detail 11", view.Name);

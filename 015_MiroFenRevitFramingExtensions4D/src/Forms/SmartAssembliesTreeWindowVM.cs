@@ -68,7 +68,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
             }
             catch { }
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
             // Only the priority items present now are subscribed. Items added later do not trigger
             // a refresh.

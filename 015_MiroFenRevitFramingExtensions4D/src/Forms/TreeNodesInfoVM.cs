@@ -879,7 +879,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
         /// Builds a preview resource key from a configuration prefix plus a name chosen by tag and
         /// stud type. For example, a Batting configuration with a DoorFraming tag and a KingStud
         /// gives "BattenDoorFraming_King_Studs". Siding shares the "Log" prefix. Wall-frame wood
-        /// gets no prefix.
+        /// gets no prefix, roof-frame wood "Roof" and other wood "Floor".
         /// </summary>
         public string GetPreviewImage(string tag,Classes.Mark.StudType studType)
         {
@@ -901,7 +901,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
                 case Config.ConfigurationType.Wood:
                     if (Ft != FrameHostType.WallFrame)
                     {
-                        returnValue = "Floor";
+                        returnValue = Ft == FrameHostType.RoofFrame ? "Roof" : "Floor";
                     }
                     break;
             }

@@ -72,9 +72,13 @@ namespace MiroFen.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
+                if (addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(ReportItemType.Warning, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                }
+                return false;
             }
-            // A null view, a blank combined name or any exception all reach this point and report
-            // success.
+            // A null view or a blank combined name reaches this point and reports success.
             return true;
         }
 
