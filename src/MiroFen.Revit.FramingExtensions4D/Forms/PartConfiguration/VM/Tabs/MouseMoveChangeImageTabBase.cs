@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Input;
 using MiroFen.CommonControls.UI.TreeConfiguration.Classes;
+using MiroFen.Revit.FramingExtensions4D.Classes.DataClasses;
 using MiroFen.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using MiroFen.Wpf.Extensions.Base;
 using MiroFen.Wpf.Extensions.EventsHandlers.WeakAction;
@@ -92,8 +93,8 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 originalPrefix =
                     "pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
 
-                // Any FRAME_HOST_TYPE other than 0 is treated as floor.
-                if ((int)GLOBAL_STATE.FRAME_HOST_TYPE != 0) //floor
+                // Any FRAME_HOST_TYPE other than WallFrame is treated as floor.
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame) //floor
                 {
                     // Replace only changes the path when it really starts with originalPrefix.
                     // Otherwise BaseImagePath is returned unchanged.
@@ -111,7 +112,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             }
             else
             {
-                if ((int)GLOBAL_STATE.FRAME_HOST_TYPE != 0) //floor
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != FrameHostType.WallFrame) //floor
                 {
                     return GLOBAL_STATE.IsSteelTool()
                         ? BaseImagePath.Replace(originalPrefix,
