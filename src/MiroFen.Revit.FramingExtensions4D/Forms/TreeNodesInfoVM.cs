@@ -884,8 +884,7 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
         public string GetPreviewImage(string tag,Classes.Mark.StudType studType)
         {
             string returnValue = "";
-            Config.ConfigurationType ConfigType = Ct;
-            switch (ConfigType)
+            switch (Ct)
             {
                 case Config.ConfigurationType.VerticalSiding:
                     returnValue = "VerticalSiding";
@@ -1059,18 +1058,18 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
                                                         {
                                                             if (item is not null && item.TAG != "CustomHeaderSill" && item.TAG != "CustomDisplayName")
                                                             {
-                                                                string displayName1 = GetTabName(Ct, item.TAG, item.GroupName, item.StudsType, mt);
+                                                                string itemDisplayName = GetTabName(Ct, item.TAG, item.GroupName, item.StudsType, mt);
                                                                 if (item is NoggingInfoVM nInfoVm)
                                                                 {
-                                                                    item.DisplayName = displayName1 + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nInfoVm.Index);
+                                                                    item.DisplayName = itemDisplayName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nInfoVm.Index);
                                                                     continue;
                                                                 }
                                                                 if (item is NoggingBlockVm nBlockVm)
                                                                 {
-                                                                    item.DisplayName = displayName1 + nBlockVm.GetIndexString();
+                                                                    item.DisplayName = itemDisplayName + nBlockVm.GetIndexString();
                                                                     continue;
                                                                 }
-                                                                item.DisplayName = displayName1;
+                                                                item.DisplayName = itemDisplayName;
 
                                                             }
                                                         }
