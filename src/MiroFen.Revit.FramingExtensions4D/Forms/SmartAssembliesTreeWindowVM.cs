@@ -74,14 +74,14 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
             // a refresh.
             _sas.DimesnionPrioritys.Priority.ForEach(x => { x.PropertyChanged += SettingsChangeed; });
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
-            TestInit();
+            InitTree();
         }
 
         /// <summary>
         /// Builds the four tree nodes and their tabs. Each provider instance belongs to one node
         /// only.
         /// </summary>
-        private void TestInit()
+        private void InitTree()
         {
 
             CommonDimensioningInViewTabProvider common = new CommonDimensioningInViewTabProvider();
@@ -102,17 +102,17 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
             {
                 common, rules, nonstandarts, standarts, opening, meSplit
             };
-            TreeViewNodeProvider mewin = new TreeViewNodeProvider(display, tabs, "MainElementGeometry");
-            mewin.ImageResourceName = @"pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\MainGeometry.png";
+            TreeViewNodeProvider mainGeometryNode = new TreeViewNodeProvider(display, tabs, "MainElementGeometry");
+            mainGeometryNode.ImageResourceName = @"pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\MainGeometry.png";
             string display2 = "Smart Dimensions";
             ObservableCollectionEx<ITreeViewTabProvider> tabs2 = new ObservableCollectionEx<ITreeViewTabProvider>
             {
                 smart
             };
-            TreeViewNodeProvider dmenx = new TreeViewNodeProvider(display2, tabs2, "SmartDimensions");
-            dmenx.ImageResourceName = @"pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\SmartDimensions.png";
-            TreeNodes.Add(mewin);
-            TreeNodes.Add(dmenx);
+            TreeViewNodeProvider smartDimensionsNode = new TreeViewNodeProvider(display2, tabs2, "SmartDimensions");
+            smartDimensionsNode.ImageResourceName = @"pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\SmartDimensions.png";
+            TreeNodes.Add(mainGeometryNode);
+            TreeNodes.Add(smartDimensionsNode);
              
             DimensionPriorityTabProvider dpt = new DimensionPriorityTabProvider();
             
@@ -125,15 +125,15 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
             dprio.ImageResourceName = @"pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\DimensioningPriority.png";
             TreeNodes.Add(dprio);
 
-            NotePositioningTabProvider dph = new NotePositioningTabProvider();
+            NotePositioningTabProvider notePositioning = new NotePositioningTabProvider();
             string display4 = "Note Positioning";
             ObservableCollectionEx<ITreeViewTabProvider> tabs4 = new ObservableCollectionEx<ITreeViewTabProvider>
             {
-                dph
+                notePositioning
             };
-            TreeViewNodeProvider dprio2 = new TreeViewNodeProvider(display4, tabs4, "DimPriority");
-            dprio2.ImageResourceName = @"pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\NotePositioning.png";
-            TreeNodes.Add(dprio2);
+            TreeViewNodeProvider notePositioningNode = new TreeViewNodeProvider(display4, tabs4, "DimPriority");
+            notePositioningNode.ImageResourceName = @"pack://application:,,,/MiroFen.Revit.FramingExtensions4D;component\Forms\Resources\Images\SM\Tree\NotePositioning.png";
+            TreeNodes.Add(notePositioningNode);
           
             #endregion
             // Runs once after the tree is built so that the previews match the loaded settings
@@ -196,10 +196,10 @@ namespace MiroFen.Revit.FramingExtensions4D.Forms
                     
                     // Uses the first selected priority item. With none selected, or an item type
                     // not listed below, the base name is kept, giving "DimensionPrioritySide.png".
-                    var vis= settings.DimesnionPrioritys.Priority.Find(x=>x.IsSelected);
-                    if (vis != null)
+                    var selectedItem = settings.DimesnionPrioritys.Priority.Find(x=>x.IsSelected);
+                    if (selectedItem != null)
                     {
-                        switch (vis.Item)
+                        switch (selectedItem.Item)
                         {
                             case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.HorizontalElements:
                             // Both horizontal element types share one image. For example,
