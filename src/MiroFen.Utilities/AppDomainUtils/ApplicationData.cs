@@ -45,10 +45,10 @@ namespace MiroFen.Utilities.AppDomainUtils
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string product = Resources.ApplicationData_ProductH27;
             string subProduct = Resources.ApplicationData_SubProductH27;
-            string productH27 = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
-            string subProductH27 = ConfigAppDomain.GetValue("ApplicationData_SubProductH27", subProduct);
-            subProductH27 = ConfigAppDomain.GetValue("ApplicationData_SubProductH27_HACK", subProductH27);
-            string t4R = Path.Combine(productH27, subProductH27);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH27", subProduct);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH27_HACK", subProductFolder);
+            string t4R = Path.Combine(productFolder, subProductFolder);
             return Path.Combine(applicationDataPath, t4R);
         }
 
@@ -71,8 +71,8 @@ namespace MiroFen.Utilities.AppDomainUtils
         {
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string product = Resources.ApplicationData_ProductH27;
-            string productH27 = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
-            string t4R = Path.Combine(productH27, toolName);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
+            string t4R = Path.Combine(productFolder, toolName);
             string finalPath = Path.Combine(applicationDataPath, t4R);
             if(createIfNotExist && !InputOutputUtilities.DirectoryExists(finalPath))
             {
@@ -93,8 +93,8 @@ namespace MiroFen.Utilities.AppDomainUtils
         {
             string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string product = Resources.ApplicationData_ProductH27;
-            string productH23 = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
-            return Path.Combine(appData, productH23);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
+            return Path.Combine(appData, productFolder);
         }
 
         /// <summary>
@@ -110,20 +110,20 @@ namespace MiroFen.Utilities.AppDomainUtils
 
             string product = Resources.ApplicationData_ProductH27;
             string subProduct = Resources.ApplicationData_SubProductH27;
-            string productH27 = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
-            string subProductH27 = ConfigAppDomain.GetValue("ApplicationData_SubProductH27", subProduct);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
+            string subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH27", subProduct);
 
             // The wood framing, CLT and documentation products use a separate static folder value,
             // falling back to the resource default rather than the domain sub-product.
             if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
             {
-                subProductH27 = ConfigAppDomain.GetValue("ApplicationData_SubProductH27StaticFolder", subProduct);
+                subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH27StaticFolder", subProduct);
             }
 
             // This override is applied last, so it wins over the static folder choice above.
-            subProductH27 = ConfigAppDomain.GetValue("ApplicationData_SubProductH27_HACK", subProductH27);
+            subProductFolder = ConfigAppDomain.GetValue("ApplicationData_SubProductH27_HACK", subProductFolder);
 
-            string addInPath = Path.Combine(productH27, subProductH27);
+            string addInPath = Path.Combine(productFolder, subProductFolder);
 
             // FileName may hold subfolders. Splitting it again here moves them into addInPath so
             // that they get created below.
@@ -316,8 +316,7 @@ namespace MiroFen.Utilities.AppDomainUtils
         public static string GetToolNameFolderName()
         {
             string product = Resources.ApplicationData_ProductH27;
-            string productH27 = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
-            return productH27;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
         }
 
         /// <summary>
@@ -352,13 +351,13 @@ namespace MiroFen.Utilities.AppDomainUtils
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
             string product = Resources.ApplicationData_ProductH27;
-            string productH27 = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
+            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductH27", product);
 
-            string compPath = Path.Combine(applicationDataPath, productH27);
+            string compPath = Path.Combine(applicationDataPath, productFolder);
 
             if (!Directory.Exists(compPath))
             {
-                string[] sFolders = productH27.Split('\\');
+                string[] sFolders = productFolder.Split('\\');
 
                 string CompletePath = applicationDataPath;
                 for (int i = 0; i <= sFolders.Length - 1; i++)
@@ -492,8 +491,7 @@ namespace MiroFen.Utilities.AppDomainUtils
             string addInPath = Path.Combine(productFolder, subProductFolder);
             string applicationDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string compPath = Path.Combine(applicationDataPath, addInPath);
-            string FileName = GetFullPath(compPath, sFileName, FileExistsAction.None);
-            return FileName;
+            return GetFullPath(compPath, sFileName, FileExistsAction.None);
         }
 
         /// <summary>
@@ -557,21 +555,21 @@ namespace MiroFen.Utilities.AppDomainUtils
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
             string appDataPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string ToolsPath = Path.Combine(Resources.ApplicationData_ProductH27, Resources.ApplicationData_SubProductH27);
-            string toolsPath = Path.Combine(appDataPath, ToolsPath);
-            string FolderPath = toolsPath + "\\test_Permissions.txt";
+            string relativeToolsPath = Path.Combine(Resources.ApplicationData_ProductH27, Resources.ApplicationData_SubProductH27);
+            string toolsPath = Path.Combine(appDataPath, relativeToolsPath);
+            string testFilePath = toolsPath + "\\test_Permissions.txt";
 
             if (Directory.Exists(toolsPath))
             {
                 try
                 {
-                    using (FileStream file = new FileStream(FolderPath, FileMode.Create))
+                    using (FileStream file = new FileStream(testFilePath, FileMode.Create))
                     using (TextWriter writer = new StreamWriter(file))
                     {
                         writer.WriteLine("some text");
                     }
 
-                    File.Delete(FolderPath);
+                    File.Delete(testFilePath);
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -584,17 +582,17 @@ namespace MiroFen.Utilities.AppDomainUtils
             }
             else
             {
-                FolderPath = appDataPath + "\\test_Permissions.txt";
+                testFilePath = appDataPath + "\\test_Permissions.txt";
 
                 try
                 {
-                    using (FileStream file = new FileStream(FolderPath, FileMode.Create))
+                    using (FileStream file = new FileStream(testFilePath, FileMode.Create))
                     using (TextWriter writer = new StreamWriter(file))
                     {
                         writer.WriteLine("sometext");
                     }
 
-                    File.Delete(FolderPath);
+                    File.Delete(testFilePath);
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -614,19 +612,19 @@ namespace MiroFen.Utilities.AppDomainUtils
         /// </summary>
         public static bool CheckWritePermissionsInApplicationDataFolder(string folder)
         {
-            string FolderPath = folder + "\\test_Permissions.txt";
+            string testFilePath = folder + "\\test_Permissions.txt";
 
             if (Directory.Exists(folder))
             {
                 try
                 {
-                    using (FileStream file = new FileStream(FolderPath, FileMode.Create))
+                    using (FileStream file = new FileStream(testFilePath, FileMode.Create))
                     using (TextWriter writer = new StreamWriter(file))
                     {
                         writer.WriteLine("some text");
                     }
 
-                    File.Delete(FolderPath);
+                    File.Delete(testFilePath);
                 }
                 catch (UnauthorizedAccessException)
                 {
@@ -660,8 +658,7 @@ namespace MiroFen.Utilities.AppDomainUtils
 
         public static object DeserializeXmlFromPath(Type oSerializationClass, string fullPath, bool useCanDeserializeToCheck = false)
         {
-            if 
-                (File.Exists(fullPath))
+            if (File.Exists(fullPath))
                 return Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck);
 
             return null;
@@ -669,8 +666,7 @@ namespace MiroFen.Utilities.AppDomainUtils
 
         public static string GetFilePath(string sFileName)
         {
-            string FileName = GetFileName(sFileName, false);
-            return FileName;
+            return GetFileName(sFileName, false);
         }
 
         /// <summary>
