@@ -19,10 +19,10 @@ namespace MiroFen.Utilities.ColorUtilities
         /// </summary>
         public ColorRGB()
         {
-            this.R = (byte) 255;
-            this.G = (byte) 255;
-            this.B = (byte) 255;
-            this.A = (byte) 255;
+            this.R = 255;
+            this.G = 255;
+            this.B = 255;
+            this.A = 255;
         }
 
         public ColorRGB(Color value)
@@ -35,7 +35,7 @@ namespace MiroFen.Utilities.ColorUtilities
 
         public static implicit operator Color(ColorRGB rgb)
         {
-            return Color.FromArgb((int) rgb.A, (int) rgb.R, (int) rgb.G, (int) rgb.B);
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
 
         public static explicit operator ColorRGB(Color c)
@@ -72,7 +72,7 @@ namespace MiroFen.Utilities.ColorUtilities
                 // and leaves a grey of value L.
                 double sextantValue = H * 6.0;
                 int sextant = (int) sextantValue;
-                double fraction = sextantValue - (double) sextant;
+                double fraction = sextantValue - sextant;
                 // The amount the rising or falling channel moves within the sextant. For H=0.1,
                 // sextantValue is 0.6 and fraction is 0.6.
                 double delta = max * saturation * fraction;
@@ -119,10 +119,10 @@ namespace MiroFen.Utilities.ColorUtilities
             // 0..255, so inputs that push a channel past 1.0 fail here.
             return new ColorRGB()
             {
-                R = Convert.ToByte(red * (double) byte.MaxValue),
-                G = Convert.ToByte(green * (double) byte.MaxValue),
-                B = Convert.ToByte(blue * (double) byte.MaxValue),
-                A = Convert.ToByte(A * (double) byte.MaxValue)
+                R = Convert.ToByte(red * byte.MaxValue),
+                G = Convert.ToByte(green * byte.MaxValue),
+                B = Convert.ToByte(blue * byte.MaxValue),
+                A = Convert.ToByte(A * byte.MaxValue)
             };
         }
 
