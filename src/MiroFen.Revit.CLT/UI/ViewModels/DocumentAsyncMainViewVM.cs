@@ -77,7 +77,7 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             // instance can serve requests.
             _disposed = false; // Objects are not disposed.
             // Built only for what its constructor does. The instance is not kept.
-            Preload _ = new Preload();
+            new Preload();
             // The second argument is passed as null.
             _openAsyncView = new OpenAsyncCollapsableSubView(uiApp, null);
         }
@@ -147,69 +147,60 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             // The key string is the configuration name passed to the numbering class.
             // NumberMembers and NumberElements reuse this class with other keys, so the key alone
             // picks the behaviour.
-            cElementsBatchNumberingExecCltTypes _ = new cElementsBatchNumberingExecCltTypes();
             // The settings-path setter is handed over as a delegate and is not invoked here. The
             // class decides when to call it.
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath), "cElementsBatchNumberingExecCltTypes");
+            new cElementsBatchNumberingExecCltTypes().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath), "cElementsBatchNumberingExecCltTypes");
         }
 
         /// <summary>
-        /// The local has the same name as this method. The type name inside the body resolves to
-        /// the command class in TrussRT.Commands, not to this method.
+        /// The command class has the same name as this method. The type name inside the body
+        /// resolves to the command class in TrussRT.Commands, not to this method.
         /// </summary>
         private void CalculateTrussVolume(UIApplication uiApp)
         {
-            CalculateTrussVolume _ = new CalculateTrussVolume();
             // The false flag is passed unchanged to the truss command. Every truss command in this
             // file passes the same value.
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new CalculateTrussVolume().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         private void SortTrusses(UIApplication uiApp)
         {
-            SortTrusses _ = new SortTrusses();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new SortTrusses().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         private void SortStructuralFramingByID(UIApplication uiApp)
         {
             // "ByID" in the menu maps to SortTrussElementsById.
-            SortTrussElementsById _ = new SortTrussElementsById();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new SortTrussElementsById().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         private void SortStructuralFramingByMark(UIApplication uiApp)
         {
-            SortTrussElementsByMark _ = new SortTrussElementsByMark();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new SortTrussElementsByMark().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         private void SortStructuralFramingFromStartToEnd(UIApplication uiApp)
         {
             // "FromStartToEnd" in the menu maps to SortStrFramingStartToEnd.
-            SortStrFramingStartToEnd _ = new SortStrFramingStartToEnd();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new SortStrFramingStartToEnd().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         private void CreateAssemblyFromTruss(UIApplication uiApp)
         {
             // This is the truss CreateAssembly class. The smart-assemblies variant is
             // cCreateAssembly, in the CreateAssembly method below.
-            CreateAssembly _ = new CreateAssembly();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new CreateAssembly().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         private void UpdateTrussAssembly(UIApplication uiApp)
         {
-            UpdateAssembly _ = new UpdateAssembly();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new UpdateAssembly().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         private void DisassembleTrussAssembly(UIApplication uiApp)
         {
             // The truss disassemble class is spelled DisAssembleAssembly.
-            DisAssembleAssembly _ = new DisAssembleAssembly();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
+            new DisAssembleAssembly().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath), false);
         }
 
         #endregion
@@ -261,23 +252,20 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
         // Document
         private void NumberingRules(UIApplication uiApp)
         {
-            cElementsBatchNumberingSetup _ = new cElementsBatchNumberingSetup();
             // The setup's Start takes the key first and the path setter second, the reverse of the
             // exec class's Start.
-            _.Start(uiApp, "cElementsBatchNumberingSetupClt", new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath));
+            new cElementsBatchNumberingSetup().Start(uiApp, "cElementsBatchNumberingSetupClt", new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath));
         }
 
         private void NumberElements(UIApplication uiApp)
         {
-            cElementsBatchNumberingExecCltTypes _ = new cElementsBatchNumberingExecCltTypes();
             // Same class as NumberTypes. The "...Elements" key selects element numbering.
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath), "cElementsBatchNumberingExecCltElements");
+            new cElementsBatchNumberingExecCltTypes().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath), "cElementsBatchNumberingExecCltElements");
         }
 
         private void NumberMembers(UIApplication uiApp)
         {
-            cElementsBatchNumberingExecCltTypes _ = new cElementsBatchNumberingExecCltTypes();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath), "cElementsBatchNumberingExecCltMembers");
+            new cElementsBatchNumberingExecCltTypes().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath), "cElementsBatchNumberingExecCltMembers");
         }
 
         private void InsertTags(UIApplication uiApp)
@@ -287,10 +275,10 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             // This sets a process-wide host type before the filter is built. Any later Framing
             // Extensions code in the session sees this value too.
             GLOBAL_STATE_FRAXIAL.FRAME_HOST_TYPE = FramingExtensions4D.Classes.DataClasses.FrameHostType.FraxialFramework;
-            var _filter = new AvailableHostsFilter(SmartDetailsConfigurationType.SmartDetails);
+            var filter = new AvailableHostsFilter(SmartDetailsConfigurationType.SmartDetails);
             // Only elements that pass the SmartDetails host filter are taken from the current
             // selection.
-            List<Autodesk.Revit.DB.Element> hosts = MiroFen.ElementUtils.SelectionUtils.GetElementsFromSelection(uiApp.ActiveUIDocument, _filter);
+            List<Autodesk.Revit.DB.Element> hosts = MiroFen.ElementUtils.SelectionUtils.GetElementsFromSelection(uiApp.ActiveUIDocument, filter);
             // The selection is replaced with just the filtered hosts before the insert step. If no
             // hosts pass the filter, the array is empty and the selection is cleared.
             dc.Selection.SetElementIds(hosts.Select(x => x.Id).ToArray());
@@ -301,23 +289,20 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
 
         private void CreateAssembly(UIApplication uiApp)
         {
-            cCreateAssembly _ = new cCreateAssembly();
             // Assembly commands in this part use the smart-assemblies settings path, while the
             // truss versions above use the truss path.
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath), false);
+            new cCreateAssembly().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath), false);
         }
 
         private void UpdateAssembly(UIApplication uiApp)
         {
-            cUpdateAssembly _ = new cUpdateAssembly();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath), false);
+            new cUpdateAssembly().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath), false);
         }
 
         private void DisassembleAssembly(UIApplication uiApp)
         {
             // The class name is spelled cDissasemble.
-            cDissasemble _ = new cDissasemble();
-            _.Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath), false);
+            new cDissasemble().Start(uiApp, new Action(_framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath), false);
         }
 
         private void CreateViews(UIApplication uiApp)
@@ -326,36 +311,31 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             // constructed.
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
             // The flag is false for the current element and true for multiple elements.
-            SmartViewsGenerate _ = new SmartViewsGenerate(false);
-            _.Start(uiApp);
+            new SmartViewsGenerate(false).Start(uiApp);
         }
 
         private void CreateViewsForMultipleElements(UIApplication uiApp)
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-            SmartViewsGenerate _ = new SmartViewsGenerate(true);
-            _.Start(uiApp);
+            new SmartViewsGenerate(true).Start(uiApp);
         }
 
         private void UpdateViews(UIApplication uiApp)
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
             // The update tool is also constructed with false.
-            SmartViewsUpdate _ = new SmartViewsUpdate(false);
-            _.Start(uiApp);
+            new SmartViewsUpdate(false).Start(uiApp);
         }
 
         private void DeleteViews(UIApplication uiApp)
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
-            cDeleteViews _ = new cDeleteViews();
-            _.Start(uiApp);
+            new cDeleteViews().Start(uiApp);
         }
 
         private void PlaceOnSheet(UIApplication uiApp)
         {
-            cPlaceSheet _ = new cPlaceSheet();
-            _.Start(uiApp);
+            new cPlaceSheet().Start(uiApp);
         }
 
         // Details
@@ -364,14 +344,14 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             // This must run before GetPathToCommonToolFolder, which reads the folder the injector
             // has just set.
             _framingSettingsPathsInjectorCLT.SetSmartDimensionsToolSettingsPath();
-            string _pathToSettingsFolder = ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder();
-            SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, _pathToSettingsFolder);
+            string pathToSettingsFolder = ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder();
+            SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToSettingsFolder);
             // A method group is passed, so the settings path is resolved whenever the view model
             // asks for it.
-            SmartDimensionsAsyncMainViewVM _viewModel = new SmartDimensionsAsyncMainViewVM(SmartViewsGenerate.GetSmartDimensionsAppSettingsPathNoUnits);
-            _viewModel.Title = Localization.GetString("SmartDimensions");
+            SmartDimensionsAsyncMainViewVM viewModel = new SmartDimensionsAsyncMainViewVM(SmartViewsGenerate.GetSmartDimensionsAppSettingsPathNoUnits);
+            viewModel.Title = Localization.GetString("SmartDimensions");
             // The trailing arguments are passed as false and 0.
-            _openAsyncView.Start(uiApp, _viewModel, false, 0d);
+            _openAsyncView.Start(uiApp, viewModel, false, 0d);
         }
 
         private void SmartTags(UIApplication uiApp)
@@ -383,8 +363,8 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             {
                 // The view model runs its actions through the opener's executor. The cast assumes
                 // that executor accepts Action items.
-                SmartTagsAsyncMainViewVM _viewModel = new SmartTagsAsyncMainViewVM(uiApp, (IExecutor<Action>)_openAsyncView.GetExecutor());
-                _openAsyncView.Start(uiApp, _viewModel, false, 0d);
+                SmartTagsAsyncMainViewVM viewModel = new SmartTagsAsyncMainViewVM(uiApp, (IExecutor<Action>)_openAsyncView.GetExecutor());
+                _openAsyncView.Start(uiApp, viewModel, false, 0d);
             }
         }
     }

@@ -88,26 +88,22 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
         /// </summary>
         private void InsertTrussByModelLine(UIApplication uiApp)
         {
-            var obj = new InsertTruss();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new InsertTruss().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void CreateSectionViewFromModelLine(UIApplication uiApp)
         {
-            var obj = new CreateSectionView();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new CreateSectionView().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void CreateTrussTypeByModelLine(UIApplication uiApp)
         {
-            var obj = new CreateTrussFromProfile();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new CreateTrussFromProfile().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void ModifyTrussType(UIApplication uiApp)
         {
-            var obj = new ModifyTrussReplaceWithNew();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new ModifyTrussReplaceWithNew().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         /// <summary>
@@ -116,38 +112,32 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
         /// </summary>
         private void ReplaceTrussFromDatabase(UIApplication uiApp)
         {
-            var obj = new ReplaceTrussWithTrussTypeFromProject();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new ReplaceTrussWithTrussTypeFromProject().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void ReplaceTrussFromModelLine(UIApplication uiApp)
         {
-            var obj = new ReplaceTrussWithTrussTypeFromOtherTrussType();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new ReplaceTrussWithTrussTypeFromOtherTrussType().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void TrimExtendTruss(UIApplication uiApp)
         {
-            var obj = new TrimExtendTruss();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new TrimExtendTruss().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void UpdateTruss(UIApplication uiApp)
         {
-            var obj = new UpdateMultiPanelTruss();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new UpdateMultiPanelTruss().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void CopyArrayAutoArrayTruss(UIApplication uiApp)
         {
-            var obj = new CopyTruss();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new CopyTruss().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         private void AutoCopyTwoTrusses(UIApplication uiApp)
         {
-            var obj = new AutoCopyOnlyTwoTruss();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new AutoCopyOnlyTwoTruss().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         /// <summary>
@@ -155,8 +145,7 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
         /// </summary>
         private void DeleteTruss(UIApplication uiApp)
         {
-            var obj = new DeleteTrussesByGrid();
-            obj.Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
+            new DeleteTrussesByGrid().Start(uiApp, _framingSettingsPathsInjectorCLT.SetTrussToolSettingsPath, false);
         }
 
         #endregion Truss Methods
