@@ -54,9 +54,9 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             _disposed = true;
         }
 
-        public   FrameAsyncMainViewVM(UIApplication uiApp, FramingSettingsPathsInjector framingSettingsPathsIncestorCLT, bool createInsideNewCollapsableView = true)
+        public FrameAsyncMainViewVM(UIApplication uiApp, FramingSettingsPathsInjector framingSettingsPathsInjectorCLT, bool createInsideNewCollapsableView = true)
         {
-            _framingSettingsPathsInjectorCLT = framingSettingsPathsIncestorCLT;
+            _framingSettingsPathsInjectorCLT = framingSettingsPathsInjectorCLT;
             Title = Localization.GetString("CreateFrameMainView");
             // Clearing the shared flag here marks a live instance as existing for anyone reading
             // Disposed, until Dispose is called. An instance made only to run a handler, with no
@@ -371,10 +371,10 @@ namespace MiroFen.Revit.CLT.UI.ViewModels
             if (wallframe == null) { return; }
             // The category id of the frame's direct host chooses both the host type and the
             // settings path. The same WallPlus modify command is used for every category.
-            long elementIdNumber = wallframe.FrameHost.DirectFrameHost.Category.Id.IntOrLong();
+            long hostCategoryId = wallframe.FrameHost.DirectFrameHost.Category.Id.IntOrLong();
             // An id that matches no case falls through silently. The host type then stays Clt, and
             // no command runs.
-            switch (elementIdNumber)
+            switch (hostCategoryId)
             {
                 case -2000011:
                     // The host type is narrowed from Clt before the command starts, because the
