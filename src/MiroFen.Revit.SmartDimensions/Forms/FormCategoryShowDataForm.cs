@@ -35,7 +35,7 @@ namespace MiroFen.Revit.SmartDimensions.Forms
         /// different order: the dimension line now precedes oneStart and oneEnd. Callers must keep
         /// passing theOneWall's start and end points in that order.
         /// </summary>
-        private void TryDoSomething(Wall theOneWall, List<Wall> joinedWalls, DimensionedElement dimTheOneWall, XYZ oneStart, List<DimensionedElement> dimensionElements, Line myLine, XYZ oneEnd, List<Wall> masterWalls)
+        private void CollectWallEndsOrConnectingWallsOuterFaces(Wall theOneWall, List<Wall> joinedWalls, DimensionedElement dimTheOneWall, XYZ oneStart, List<DimensionedElement> dimensionElements, Line myLine, XYZ oneEnd, List<Wall> masterWalls)
         {
             // dimensionElements is passed by ref, so if the callee replaces the list, the new list
             // goes only into this method's parameter and the caller never sees it.
